@@ -1,0 +1,17 @@
+using Belraren.Assets.Ships.Abstract.Entities;
+using System.Numerics;
+
+namespace Belraren.Assets.Ships.Entities
+{
+    public class ShipStats : IShipStats
+    {
+        public uint Speed { get; set; }
+        public uint Attack { get; set; }
+        public uint Health { get; set; }
+        public uint Defense { get; set; }
+        public BigInteger Storage { get; set; }
+        public uint Modules { get; set; }
+        public uint C02 { get; set; }
+
+    }
+}
