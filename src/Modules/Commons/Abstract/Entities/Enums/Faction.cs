@@ -1,0 +1,10 @@
+namespace Belraren.Commons.Abstract.Entities.Enums
+{
+    public enum Faction
+    {
+        Astria,
+        Emerians,
+        Necrion,
+        Astrers
+    }
+}

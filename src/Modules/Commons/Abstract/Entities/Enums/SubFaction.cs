@@ -1,0 +1,9 @@
+namespace Belraren.Commons.Abstract.Entities.Enums
+{
+    public enum SubFaction
+    {
+        Starter,
+        Tactician,
+        Windchaser
+    }
+}
