@@ -6,7 +6,7 @@ namespace Belraren.Tests
     public class ServiceTests
     {
         [Fact]
-        public void StarterShipsServiceServesTheFourStarterShips()
+        public async Task StarterShipsServiceServesTheFourStarterShips()
         {
             var service = new StarterShipsService();
 
@@ -17,10 +17,15 @@ namespace Belraren.Tests
             Assert.Equal("Cygnus", Assert.Single(service.GetAll(Faction.Emerians)).Name);
             Assert.Equal(4, service.GetAll(SubFaction.Starter).Count);
             Assert.Empty(service.GetAll(SubFaction.Tactician));
+
+            var loaded = false;
+            service.OnLoaded = () => loaded = true;
+            await service.LoadAsync();
+            Assert.True(loaded);
         }
 
         [Fact]
-        public void EarlyAccessShipsServiceFindsEachShipOfShipNames()
+        public async Task EarlyAccessShipsServiceFindsEachShipOfShipNames()
         {
             var service = new EarlyAccessShipsService();
 
@@ -30,6 +35,11 @@ namespace Belraren.Tests
             Assert.Equal("Maelstrom", service.Get("maelstrom+")?.Name);
             Assert.Equal(3, service.GetAll(Faction.Necrion).Count);
             Assert.Equal(4, service.GetAll(SubFaction.Windchaser).Count);
+
+            var loaded = false;
+            service.OnLoaded = () => loaded = true;
+            await service.LoadAsync();
+            Assert.True(loaded);
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace Belraren.Assets.Ships.Services
 
         public Task LoadAsync()
         {
+            OnLoaded?.Invoke();
             return Task.CompletedTask;
         }
     }

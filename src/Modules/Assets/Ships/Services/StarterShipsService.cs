@@ -50,6 +50,7 @@ namespace Belraren.Assets.Ships.Services
 
         public Task LoadAsync()
         {
+            OnLoaded?.Invoke();
             return Task.CompletedTask;
         }
     }
