@@ -48,13 +48,13 @@ namespace Belraren.Tests
         }
 
         [Fact]
-        public void CopyConstructorCopiesDescriptionFactionsAndStats()
+        public void CopyConstructorCopiesNameDescriptionFactionsAndStats()
         {
             var source = new ShipBase { Name = "Cetus", Description = "Scout", Faction = Faction.Necrion, SubFaction = SubFaction.Tactician, BaseStats = new ShipStats { Speed = 7 } };
 
             var copy = new ShipBase(source);
 
-            Assert.Equal((source.Description, source.Faction, source.SubFaction), (copy.Description, copy.Faction, copy.SubFaction));
+            Assert.Equal((source.Name, source.Description, source.Faction, source.SubFaction), (copy.Name, copy.Description, copy.Faction, copy.SubFaction));
             Assert.Same(source.BaseStats, copy.BaseStats);
         }
     }

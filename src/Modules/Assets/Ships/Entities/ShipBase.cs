@@ -27,6 +27,7 @@ namespace Belraren.Assets.Ships.Entities
 
         public ShipBase(IShipBase shipBase)
         {
+            Name = shipBase.Name;
             Description = shipBase.Description;
             Faction = shipBase.Faction;
             SubFaction = shipBase.SubFaction;
