@@ -17,9 +17,9 @@ public class IShipStatsConverter : JsonConverter<IShipStats>
             var StatsDefense = root.GetProperty("Defense").GetUInt32();
             var StatsStorage = root.GetProperty("Storage").GetString();
             var StatsModules = root.GetProperty("Modules").GetUInt32();
-            var StatsCO2 = root.GetProperty("C02").GetUInt32();
+            var StatsC02 = root.GetProperty("C02").GetUInt32();
 
-            var shipStats = new ShipStats { Speed = StatsSpeed, Attack = StatsAttack, Health = StatsHealth, Defense = StatsDefense, Storage = System.Numerics.BigInteger.Parse(StatsStorage!), Modules = StatsModules, C02 = StatsCO2 };
+            var shipStats = new ShipStats { Speed = StatsSpeed, Attack = StatsAttack, Health = StatsHealth, Defense = StatsDefense, Storage = System.Numerics.BigInteger.Parse(StatsStorage!), Modules = StatsModules, C02 = StatsC02 };
 
             return shipStats;
         }
